@@ -36,6 +36,10 @@ namespace clipSa
             _cm1.MenuItems.Add(_menuItem1);
             _cm1.MenuItems.Add(_menuItem2);
             _cm1.MenuItems.Add(_menuItem3);
+            // Just duplicates "NotifyIcon.DoubleClick" for context menu
+            _cm1.MenuItems[0].Click += NiDoubleClick;
+            _cm1.MenuItems[1].Click += OpenSetingsWindow;
+            _cm1.MenuItems[2].Click += ExitFromThere;
 
         }
 
@@ -49,10 +53,11 @@ namespace clipSa
             if (System.Windows.Clipboard.ContainsImage()) //Если есть картинка в буфере Win - 
             {
                 Bitmap bm1 = new Bitmap(System.Windows.Forms.Clipboard.GetImage());
-                var bm1r = new Bitmap(bm1.Width, bm1.Height, MySettings.Sets.depth);
+                Bitmap bm1r;
 
                 try
                 {
+                    bm1r = new Bitmap(bm1.Width, bm1.Height, MySettings.Sets.depth);
                     bm1r.SetResolution(bm1.HorizontalResolution, bm1.VerticalResolution);
                     using (Graphics graphics = Graphics.FromImage(bm1r))
                     {
@@ -196,10 +201,6 @@ namespace clipSa
             _ni.ContextMenu = _cm1;
             Hide();
             _ni.DoubleClick += NiDoubleClick;
-            // Just duplicates "NotifyIcon.DoubleClick" for context menu
-            _ni.ContextMenu.MenuItems[0].Click += NiDoubleClick;
-            _ni.ContextMenu.MenuItems[1].Click += OpenSetingsWindow;
-            _ni.ContextMenu.MenuItems[2].Click += ExitFromThere;
         }
 
         /// <summary>
