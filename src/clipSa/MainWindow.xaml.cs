@@ -127,14 +127,15 @@ namespace clipSa
                         return false;
                     }
                     // Собственно сохранение файла
-                    System.IO.FileStream fs = new System.IO.FileStream(MySettings.Sets.defCatalog + "\\" + hui, System.IO.FileMode.CreateNew);
-                    switch (MySettings.Sets.defExt)  // returns defaul format by current settings
+                    using (System.IO.FileStream fs = new System.IO.FileStream(MySettings.Sets.defCatalog + "\\" + hui, System.IO.FileMode.CreateNew))
                     {
-                        case 1: picture.Save(fs, ImageFormat.Bmp); break;
-                        case 2: picture.Save(fs, ImageFormat.Jpeg); break;
-                        case 3: picture.Save(fs, ImageFormat.Png); break;
+                        switch (MySettings.Sets.defExt)  // returns defaul format by current settings
+                        {
+                            case 1: picture.Save(fs, ImageFormat.Bmp); break;
+                            case 2: picture.Save(fs, ImageFormat.Jpeg); break;
+                            case 3: picture.Save(fs, ImageFormat.Png); break;
+                        }
                     }
-                    fs.Close();
                 }
                 catch (Exception ex)
                 {
@@ -160,14 +161,15 @@ namespace clipSa
             //double checking for dialog result is cancel
             if (sfd1.FileName != "")
             {
-                System.IO.FileStream fs = (System.IO.FileStream)sfd1.OpenFile();
-                switch (sfd1.FilterIndex)
+                using (System.IO.FileStream fs = (System.IO.FileStream)sfd1.OpenFile())
                 {
-                    case 1: picture.Save(fs, ImageFormat.Bmp); break;
-                    case 2: picture.Save(fs, ImageFormat.Jpeg); break;
-                    case 3: picture.Save(fs, ImageFormat.Png); break;
+                    switch (sfd1.FilterIndex)
+                    {
+                        case 1: picture.Save(fs, ImageFormat.Bmp); break;
+                        case 2: picture.Save(fs, ImageFormat.Jpeg); break;
+                        case 3: picture.Save(fs, ImageFormat.Png); break;
+                    }
                 }
-                fs.Close();
                 MySettings.Sets.defExt = sfd1.FilterIndex;
                 MySettings.Sets.Save();
             }  // end if
@@ -180,6 +182,7 @@ namespace clipSa
         /// <param name="e"></param>
         private void ExitFromThere(object sender, EventArgs e)
         {
+            if (_ni != null) _ni.Dispose();
             Close();
         }
 

@@ -63,7 +63,8 @@ namespace clipSa
         /// <param name="e"></param>
         private void ButtonSaveClick(object sender, RoutedEventArgs e)
         {
-            if (System.Convert.ToInt32(textMinNN.Text) >= System.Convert.ToInt32(textMaxNN.Text))
+            int minNN, maxNN;
+            if (!int.TryParse(textMinNN.Text, out minNN) || !int.TryParse(textMaxNN.Text, out maxNN) || minNN >= maxNN)
             {
                 System.Windows.Forms.MessageBox.Show(Properties.Resources.ErrorMinMax);
             }
@@ -76,8 +77,8 @@ namespace clipSa
                 //FileName Settings
                 MySettings.Sets.prefixFileName = textBoxPrefix.Text;
                 MySettings.Sets.sufixFileName = textBoxSufix.Text;
-                MySettings.Sets.minNN = System.Convert.ToInt32(textMinNN.Text);
-                MySettings.Sets.maxNN = System.Convert.ToInt32(textMaxNN.Text);
+                MySettings.Sets.minNN = minNN;
+                MySettings.Sets.maxNN = maxNN;
                 MySettings.Sets.Save();
                 Close();
             }
@@ -122,6 +123,7 @@ namespace clipSa
             {
                 textBoxPath.Text = folderBrowserDialog.SelectedPath;
             }
+            folderBrowserDialog.Dispose();
 
         }
 
