@@ -103,7 +103,7 @@ namespace clipSa
         /// </returns>
         private bool AutoSaveImage(Bitmap picture)
         {
-            String hui = null;
+            String fileName = null;
             if (!Directory.Exists(MySettings.Sets.defCatalog))
             {
                 System.Windows.MessageBox.Show("Change settings! Default catalog not excist.");
@@ -117,17 +117,17 @@ namespace clipSa
                     int n;
                     for (n = MySettings.Sets.minNN; n <= MySettings.Sets.maxNN; n++)
                     {
-                        hui = MySettings.Sets.prefixFileName + n + MySettings.Sets.sufixFileName + MySettings.Extensions[MySettings.Sets.defExt - 1];
-                        System.IO.FileInfo fi2 = new System.IO.FileInfo(MySettings.Sets.defCatalog + "\\" + hui);
-                        if (!(fi2.Exists)) break;
+                        fileName = MySettings.Sets.prefixFileName + n + MySettings.Sets.sufixFileName + MySettings.Extensions[MySettings.Sets.defExt - 1];
+                        System.IO.FileInfo fileInfo = new System.IO.FileInfo(MySettings.Sets.defCatalog + "\\" + fileName);
+                        if (!(fileInfo.Exists)) break;
                     }
-                    if (hui == null || n > MySettings.Sets.maxNN)
+                    if (fileName == null || n > MySettings.Sets.maxNN)
                     {
                         System.Windows.MessageBox.Show("Free name with current settings not available.");
                         return false;
                     }
                     // Собственно сохранение файла
-                    using (System.IO.FileStream fs = new System.IO.FileStream(MySettings.Sets.defCatalog + "\\" + hui, System.IO.FileMode.CreateNew))
+                    using (System.IO.FileStream fs = new System.IO.FileStream(MySettings.Sets.defCatalog + "\\" + fileName, System.IO.FileMode.CreateNew))
                     {
                         switch (MySettings.Sets.defExt)  // returns defaul format by current settings
                         {
