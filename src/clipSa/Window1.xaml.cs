@@ -30,9 +30,9 @@ namespace clipSa
             textBoxSufix.Text = MySettings.Sets.sufixFileName;
             textMinNN.Text = MySettings.Sets.minNN.ToString();
             textMaxNN.Text = MySettings.Sets.maxNN.ToString();
-            comboBox1.DataContext = Enum.GetValues(typeof(System.Drawing.Imaging.PixelFormat));
-            comboBox1.SelectedValue = 3;
-            comboBox1.SelectedItem = MySettings.Sets.depth;
+            comboBoxDepth.DataContext = Enum.GetValues(typeof(System.Drawing.Imaging.PixelFormat));
+            comboBoxDepth.SelectedValue = 3;
+            comboBoxDepth.SelectedItem = MySettings.Sets.depth;
 
             if (checkBoxAutoSave.IsChecked.Value)
             {
@@ -73,7 +73,7 @@ namespace clipSa
                 MySettings.Sets.defCatalog = textBoxPath.Text;
                 if (checkBoxAutoSave.IsChecked != null) MySettings.Sets.isAutoSave = checkBoxAutoSave.IsChecked.Value;
                 MySettings.Sets.defExt = comboBoxFormat.SelectedIndex + 1;
-                MySettings.Sets.depth = (System.Drawing.Imaging.PixelFormat)comboBox1.SelectedItem;
+                MySettings.Sets.depth = (System.Drawing.Imaging.PixelFormat)comboBoxDepth.SelectedItem;
                 //FileName Settings
                 MySettings.Sets.prefixFileName = textBoxPrefix.Text;
                 MySettings.Sets.sufixFileName = textBoxSufix.Text;
