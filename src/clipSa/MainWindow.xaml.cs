@@ -18,24 +18,24 @@ namespace clipSa
     {
         NotifyIcon _ni;
         readonly System.Windows.Forms.ContextMenu _cm1 = new System.Windows.Forms.ContextMenu();
-        readonly MenuItem _menuItem1;
-        readonly MenuItem _menuItem2;
-        readonly MenuItem _menuItem3;
+        readonly MenuItem _menuItemExpand;
+        readonly MenuItem _menuItemSettings;
+        readonly MenuItem _menuItemClose;
 
         public MainWindow()
         {
 
-            _menuItem3 = new MenuItem("&Close");
-            _menuItem2 = new MenuItem("&Settings");
-            _menuItem1 = new MenuItem("&Expand");
+            _menuItemClose = new MenuItem("&Close");
+            _menuItemSettings = new MenuItem("&Settings");
+            _menuItemExpand = new MenuItem("&Expand");
 
 
             InitializeComponent();
 
             // CONTEXT MENU
-            _cm1.MenuItems.Add(_menuItem1);
-            _cm1.MenuItems.Add(_menuItem2);
-            _cm1.MenuItems.Add(_menuItem3);
+            _cm1.MenuItems.Add(_menuItemExpand);
+            _cm1.MenuItems.Add(_menuItemSettings);
+            _cm1.MenuItems.Add(_menuItemClose);
             // Just duplicates "NotifyIcon.DoubleClick" for context menu
             _cm1.MenuItems[0].Click += NiDoubleClick;
             _cm1.MenuItems[1].Click += OpenSetingsWindow;
