@@ -1,5 +1,4 @@
 using System;
-using System.CodeDom.Compiler;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -13,7 +12,6 @@ namespace clipSa
     /// Interaction logic for MainWindow
     /// </summary>
     /// 
-    [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
     public partial class MainWindow : System.Windows.Window
     {
         NotifyIcon _ni;

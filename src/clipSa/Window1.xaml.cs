@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
-using System.CodeDom.Compiler;
 using System.Windows.Forms;
 using System.Windows.Markup;
 using System.Windows.Controls.Primitives;
@@ -14,7 +13,6 @@ namespace clipSa
     /// CodeBehind for Window1
     /// </summary>
     /// 
-    [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
     public partial class Window1 : System.Windows.Window
     {
 

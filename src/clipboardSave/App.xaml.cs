@@ -1,10 +1,8 @@
 using System;
-using System.CodeDom.Compiler;
 using System.Windows;
 
 namespace clipboardSave
 {
-    [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
     public class App : Application
     {
         /// <summary>
