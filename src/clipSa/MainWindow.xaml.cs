@@ -159,7 +159,7 @@ namespace clipSa
             //double checking for dialog result is cancel
             if (sfd1.FileName != "")
             {
-                using (System.IO.FileStream fs = (System.IO.FileStream)sfd1.OpenFile())
+                using (System.IO.Stream fs = sfd1.OpenFile())
                 {
                     switch (sfd1.FilterIndex)
                     {
